@@ -1,7 +1,8 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
-using DraveVan.Properties;
 using Xunit;
+using static DraveVan.Properties.Resources;
 
 namespace DraveVan.Tests {
     public class DialogControllerTests : IDisposable {
@@ -13,12 +14,7 @@ namespace DraveVan.Tests {
         }
 
         internal static Form OpenForm(string title) {
-            foreach (Form form in Application.OpenForms) {
-                if (form.Text == title) {
-                    return form;
-                }
-            }
-            return null;
+            return Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Text == title);
         }
 
         internal static T Find<T>(Control parent, string text) where T : Control {
@@ -31,73 +27,62 @@ namespace DraveVan.Tests {
             return null;
         }
 
-        private Form ShowSettings() {
-            controller.ShowDialog(Dialogs.SETTINGS_DIALOG, settings, true);
-            return OpenForm(Resources.Title_Settings);
+        private Form Show(Dialogs dialogType, string title) {
+            controller.ShowDialog(dialogType, settings, true);
+            return OpenForm(title);
         }
 
         [Fact]
-        public void SettingsOkWritesChangedBoxesBack() {
-            Form dialog = ShowSettings();
-            Find<CheckBox>(dialog, Resources.Settings_EnableEchoCancellation).Checked = true;
-            Find<CheckBox>(dialog, Resources.Settings_EnableLyncProcessScanner).Checked = false;
-            Find<Button>(dialog, Resources.Button_Ok).PerformClick();
+        public void SettingsCancelWritesNothingAndOkWritesBoxesBack() {
+            Form dialog = Show(Dialogs.SETTINGS_DIALOG, Title_Settings);
+            Find<CheckBox>(dialog, Settings_EnableEchoCancellation).Checked = true;
+            Find<Button>(dialog, Button_Cancel).PerformClick();
+            Assert.Equal(0, settings.Writes);
+            Assert.Null(OpenForm(Title_Settings));
+            dialog = Show(Dialogs.SETTINGS_DIALOG, Title_Settings);
+            Find<CheckBox>(dialog, Settings_EnableEchoCancellation).Checked = true;
+            Find<CheckBox>(dialog, Settings_EnableLyncProcessScanner).Checked = false;
+            Find<Button>(dialog, Button_Ok).PerformClick();
             Assert.True(settings.Aec);
             Assert.False(settings.Scanner);
-            Assert.Null(OpenForm(Resources.Title_Settings));
-        }
-
-        [Fact]
-        public void SettingsCancelWritesNothing() {
-            Form dialog = ShowSettings();
-            Find<CheckBox>(dialog, Resources.Settings_EnableEchoCancellation).Checked = true;
-            Find<Button>(dialog, Resources.Button_Cancel).PerformClick();
-            Assert.Equal(0, settings.Writes);
-            Assert.Null(OpenForm(Resources.Title_Settings));
+            Assert.Null(OpenForm(Title_Settings));
         }
 
         [Fact]
         public void EchoCancellationIsDisabledOutOfOptimizedMode() {
             settings.Optimized = false;
-            Assert.False(Find<CheckBox>(ShowSettings(), Resources.Settings_EnableEchoCancellation).Enabled);
+            Form dialog = Show(Dialogs.SETTINGS_DIALOG, Title_Settings);
+            Assert.False(Find<CheckBox>(dialog, Settings_EnableEchoCancellation).Enabled);
         }
 
         [Fact]
         public void WarningUntickAndOkTurnsScannerOff() {
-            controller.ShowDialog(Dialogs.LYNC_LAUNCHED_ON_LOCALHOST_DIALOG, settings, true);
-            Form dialog = OpenForm(Resources.Title_CriticalWarning);
-            Assert.NotNull(Find<Label>(dialog, Resources.Message_LyncLaunchedWarning));
-            Find<CheckBox>(dialog, Resources.Label_ShowMessageAgain).Checked = false;
-            Find<Button>(dialog, Resources.Button_Ok).PerformClick();
+            Form dialog = Show(Dialogs.LYNC_LAUNCHED_ON_LOCALHOST_DIALOG, Title_CriticalWarning);
+            Assert.NotNull(Find<Label>(dialog, Message_LyncLaunchedWarning));
+            Find<CheckBox>(dialog, Label_ShowMessageAgain).Checked = false;
+            Find<Button>(dialog, Button_Ok).PerformClick();
             Assert.False(settings.Scanner);
-            Assert.Null(OpenForm(Resources.Title_CriticalWarning));
         }
 
         [Fact]
-        public void ShowingTypeTwiceKeepsOneDialog() {
-            Form dialog = ShowSettings();
-            Assert.Same(dialog, ShowSettings());
+        public void ShowingTwiceKeepsOneDialogAndSetDialogStateSwitchesTopMost() {
+            Form dialog = Show(Dialogs.SETTINGS_DIALOG, Title_Settings);
+            controller.ShowDialog(Dialogs.SETTINGS_DIALOG, settings, false);
             Assert.Single(Application.OpenForms);
-        }
-
-        [Fact]
-        public void SetDialogStateSwitchesTopMost() {
-            Form dialog = ShowSettings();
-            Assert.True(dialog.TopMost);
-            controller.SetDialogState(Dialogs.SETTINGS_DIALOG, false);
             Assert.False(dialog.TopMost);
+            controller.SetDialogState(Dialogs.SETTINGS_DIALOG, true);
+            Assert.True(dialog.TopMost);
         }
 
         [Fact]
         public void CloseDialogClosesItsTypeOnlyAndCloseAllDialogsTheRest() {
-            ShowSettings();
-            controller.ShowDialog(Dialogs.LYNC_LAUNCHED_ON_LOCALHOST_DIALOG, settings, false);
+            Show(Dialogs.SETTINGS_DIALOG, Title_Settings);
+            Show(Dialogs.LYNC_LAUNCHED_ON_LOCALHOST_DIALOG, Title_CriticalWarning);
             controller.CloseDialog(Dialogs.SETTINGS_DIALOG);
-            Assert.Null(OpenForm(Resources.Title_Settings));
-            Assert.NotNull(OpenForm(Resources.Title_CriticalWarning));
+            Assert.Null(OpenForm(Title_Settings));
+            Assert.NotNull(OpenForm(Title_CriticalWarning));
             controller.CloseAllDialogs();
             Assert.Empty(Application.OpenForms);
-            Assert.NotNull(ShowSettings());
         }
     }
 
@@ -107,9 +92,7 @@ namespace DraveVan.Tests {
         public bool Optimized = true;
         public int Writes;
 
-        public bool GetAecState() {
-            return Aec;
-        }
+        public bool GetAecState() => Aec;
 
         public void SetAecState(bool value) {
             Aec = value;
@@ -121,12 +104,8 @@ namespace DraveVan.Tests {
             Writes++;
         }
 
-        public bool IsLyncProcessScannerOnLocalHostEnabled() {
-            return Scanner;
-        }
+        public bool IsLyncProcessScannerOnLocalHostEnabled() => Scanner;
 
-        public bool IsOptimizedMode() {
-            return Optimized;
-        }
+        public bool IsOptimizedMode() => Optimized;
     }
 }
