@@ -11,8 +11,7 @@ namespace DraveVan {
         private readonly Dictionary<Dialogs, Form> dialogs = new Dictionary<Dialogs, Form>();
 
         public void ShowDialog(Dialogs dialogType, object provider, bool isActivateState) {
-            Form dialog;
-            if (dialogs.TryGetValue(dialogType, out dialog)) {
+            if (dialogs.TryGetValue(dialogType, out Form dialog)) {
                 dialog.Activate();
             } else {
                 dialog = CreateDialog(dialogType, provider);
@@ -24,15 +23,13 @@ namespace DraveVan {
         }
 
         public void SetDialogState(Dialogs dialogType, bool isActivateState) {
-            Form dialog;
-            if (dialogs.TryGetValue(dialogType, out dialog)) {
+            if (dialogs.TryGetValue(dialogType, out Form dialog)) {
                 dialog.TopMost = isActivateState;
             }
         }
 
         public void CloseDialog(Dialogs dialogType) {
-            Form dialog;
-            if (dialogs.TryGetValue(dialogType, out dialog)) {
+            if (dialogs.TryGetValue(dialogType, out Form dialog)) {
                 dialog.Close();
             }
         }
@@ -47,6 +44,8 @@ namespace DraveVan {
             switch (dialogType) {
                 case Dialogs.SETTINGS_DIALOG:
                     return new SettingsDialog((ISettingsProvider)provider);
+                case Dialogs.CALL_STATISTICS_DIALOG:
+                    return new CallStatisticsDialog((ICallStatisticsProvider)provider);
                 default:
                     return new LyncLaunchedDialog((ISettingsProvider)provider);
             }

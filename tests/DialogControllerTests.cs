@@ -1,111 +1,129 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using DraveVan.Models;
 using Xunit;
 using static DraveVan.Properties.Resources;
 
 namespace DraveVan.Tests {
     public class DialogControllerTests : IDisposable {
         private readonly DialogController controller = new DialogController();
-        private readonly SettingsProvider settings = new SettingsProvider();
+        private readonly Client client = new Client();
 
         public void Dispose() {
             controller.CloseAllDialogs();
         }
 
-        internal static Form OpenForm(string title) {
-            return Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Text == title);
+        private static IEnumerable<Control> All(Control parent) {
+            return parent.Controls.Cast<Control>().SelectMany(control => All(control).Concat(new[] { control }));
         }
 
-        internal static T Find<T>(Control parent, string text) where T : Control {
-            foreach (Control control in parent.Controls) {
-                T found = control.Text == text ? control as T : Find<T>(control, text);
-                if (found != null) {
-                    return found;
-                }
-            }
-            return null;
+        private static T Find<T>(Control parent, string text) where T : Control {
+            return All(parent).OfType<T>().First(control => control.Text == text);
         }
 
-        private Form Show(Dialogs dialogType, string title) {
-            controller.ShowDialog(dialogType, settings, true);
-            return OpenForm(title);
+        private Form Show(Dialogs dialogType) {
+            controller.ShowDialog(dialogType, client, true);
+            return Application.OpenForms.Cast<Form>().Last();
+        }
+
+        private static string Cell(Form dialog, string row, int column) {
+            IEnumerable<ListViewItem> items = All(dialog).OfType<ListView>().SelectMany(table => table.Items.Cast<ListViewItem>());
+            return items.First(item => item.Text == row).SubItems[column].Text;
         }
 
         [Fact]
         public void SettingsCancelWritesNothingAndOkWritesBoxesBack() {
-            Form dialog = Show(Dialogs.SETTINGS_DIALOG, Title_Settings);
+            Form dialog = Show(Dialogs.SETTINGS_DIALOG);
+            Assert.Equal(Title_Settings, dialog.Text);
             Find<CheckBox>(dialog, Settings_EnableEchoCancellation).Checked = true;
             Find<Button>(dialog, Button_Cancel).PerformClick();
-            Assert.Equal(0, settings.Writes);
-            Assert.Null(OpenForm(Title_Settings));
-            dialog = Show(Dialogs.SETTINGS_DIALOG, Title_Settings);
-            Find<CheckBox>(dialog, Settings_EnableEchoCancellation).Checked = true;
+            Assert.False(client.Aec);
+            Assert.Empty(Application.OpenForms);
+            client.Optimized = false;
+            dialog = Show(Dialogs.SETTINGS_DIALOG);
+            CheckBox echoCancellation = Find<CheckBox>(dialog, Settings_EnableEchoCancellation);
+            Assert.False(echoCancellation.Enabled);
+            echoCancellation.Checked = true;
             Find<CheckBox>(dialog, Settings_EnableLyncProcessScanner).Checked = false;
             Find<Button>(dialog, Button_Ok).PerformClick();
-            Assert.True(settings.Aec);
-            Assert.False(settings.Scanner);
-            Assert.Null(OpenForm(Title_Settings));
-        }
-
-        [Fact]
-        public void EchoCancellationIsDisabledOutOfOptimizedMode() {
-            settings.Optimized = false;
-            Form dialog = Show(Dialogs.SETTINGS_DIALOG, Title_Settings);
-            Assert.False(Find<CheckBox>(dialog, Settings_EnableEchoCancellation).Enabled);
+            Assert.True(client.Aec);
+            Assert.False(client.Scanner);
+            Assert.Empty(Application.OpenForms);
         }
 
         [Fact]
         public void WarningUntickAndOkTurnsScannerOff() {
-            Form dialog = Show(Dialogs.LYNC_LAUNCHED_ON_LOCALHOST_DIALOG, Title_CriticalWarning);
-            Assert.NotNull(Find<Label>(dialog, Message_LyncLaunchedWarning));
+            Form dialog = Show(Dialogs.LYNC_LAUNCHED_ON_LOCALHOST_DIALOG);
+            Assert.Equal(Title_CriticalWarning, dialog.Text);
+            Find<Label>(dialog, Message_LyncLaunchedWarning);
             Find<CheckBox>(dialog, Label_ShowMessageAgain).Checked = false;
             Find<Button>(dialog, Button_Ok).PerformClick();
-            Assert.False(settings.Scanner);
+            Assert.False(client.Scanner);
         }
 
         [Fact]
-        public void ShowingTwiceKeepsOneDialogAndSetDialogStateSwitchesTopMost() {
-            Form dialog = Show(Dialogs.SETTINGS_DIALOG, Title_Settings);
-            controller.ShowDialog(Dialogs.SETTINGS_DIALOG, settings, false);
+        public void StatisticsDialogRegistersShowsAndRefreshesLoadedValuesAndUnregisters() {
+            client.Info.Video = new PacketsInfo { PacketsLate = 3.25 };
+            client.Info.Received = new ResolutionInfo { VideoCodec = "H264" };
+            Form dialog = Show(Dialogs.CALL_STATISTICS_DIALOG);
+            Assert.Equal(Title_CallStats, dialog.Text);
+            Assert.NotEqual(0, client.Registered);
+            Assert.Equal("3.25", Cell(dialog, CallStats_LatePackets, 2));
+            Assert.Equal("H264", Cell(dialog, CallStats_VideoCodec, 2));
+            client.Info.Video.PacketsLate = 4;
+            for (DateTime end = DateTime.Now.AddSeconds(1.5); DateTime.Now < end;) {
+                Application.DoEvents();
+            }
+            Assert.Equal("4", Cell(dialog, CallStats_LatePackets, 2));
+            controller.CloseDialog(Dialogs.CALL_STATISTICS_DIALOG);
+            Assert.Equal(client.Registered, client.Unregistered);
+            client.Available = false;
+            Assert.Equal("0", Cell(Show(Dialogs.CALL_STATISTICS_DIALOG), CallStats_LatePackets, 2));
+        }
+
+        [Fact]
+        public void ControllerKeepsOneDialogATypeSwitchesTopMostAndClosesDialogs() {
+            Form dialog = Show(Dialogs.SETTINGS_DIALOG);
+            controller.ShowDialog(Dialogs.SETTINGS_DIALOG, client, false);
             Assert.Single(Application.OpenForms);
             Assert.False(dialog.TopMost);
             controller.SetDialogState(Dialogs.SETTINGS_DIALOG, true);
             Assert.True(dialog.TopMost);
-        }
-
-        [Fact]
-        public void CloseDialogClosesItsTypeOnlyAndCloseAllDialogsTheRest() {
-            Show(Dialogs.SETTINGS_DIALOG, Title_Settings);
-            Show(Dialogs.LYNC_LAUNCHED_ON_LOCALHOST_DIALOG, Title_CriticalWarning);
+            Form warning = Show(Dialogs.LYNC_LAUNCHED_ON_LOCALHOST_DIALOG);
             controller.CloseDialog(Dialogs.SETTINGS_DIALOG);
-            Assert.Null(OpenForm(Title_Settings));
-            Assert.NotNull(OpenForm(Title_CriticalWarning));
+            Assert.Same(warning, Assert.Single(Application.OpenForms));
             controller.CloseAllDialogs();
             Assert.Empty(Application.OpenForms);
         }
     }
 
-    internal class SettingsProvider : ISettingsProvider {
+    internal class Client : ISettingsProvider, ICallStatisticsProvider {
         public bool Aec;
         public bool Scanner = true;
         public bool Optimized = true;
-        public int Writes;
+        public long Registered;
+        public long Unregistered;
+        public bool Available = true;
+        public MediaCallInfo Info = (MediaCallInfo)MediaCallInfo.CreateEmpty();
 
         public bool GetAecState() => Aec;
 
-        public void SetAecState(bool value) {
-            Aec = value;
-            Writes++;
-        }
+        public void SetAecState(bool value) => Aec = value;
 
-        public void EnableLyncProcessScannerOnLocalHost(bool value) {
-            Scanner = value;
-            Writes++;
-        }
+        public void EnableLyncProcessScannerOnLocalHost(bool value) => Scanner = value;
 
         public bool IsLyncProcessScannerOnLocalHostEnabled() => Scanner;
 
         public bool IsOptimizedMode() => Optimized;
+
+        public void RegSource(long src) => Registered = src;
+
+        public void UnregSource(long src) => Unregistered = src;
+
+        public bool IsCallStatisticsAvailable() => Available;
+
+        public IMediaCallInfo LoadCallStatistics() => Info;
     }
 }

@@ -10,10 +10,6 @@ namespace DraveVan.Views {
             Text = title;
             AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
             Controls.Add(content);
         }
 
