@@ -13,8 +13,7 @@ namespace DraveVan.Properties {
         public static System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    System.Resources.ResourceManager temp = new CustomResourceManager("DraveVan.Properties.Resources", typeof(Resources).Assembly);
-                    resourceMan = temp;
+                    resourceMan = new CustomResourceManager("DraveVan.Properties.Resources", typeof(Resources).Assembly);
                 }
                 return resourceMan;
             }
