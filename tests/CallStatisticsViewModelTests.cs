@@ -8,7 +8,7 @@ namespace DraveVan.Tests {
     public class CallStatisticsViewModelTests {
         [Fact]
         public void LossRowsAndSavedText() {
-            MediaCallInfo info = (MediaCallInfo)MediaCallInfo.CreateEmpty();
+            IMediaCallInfo info = MediaCallInfo.CreateEmpty();
             info.Total = new PacketsInfo { ReceivePacketLoss = 1.5, ReceivePacketsLost = 12, SendPacketLoss = 1.456, SendPacketsLost = 3 };
             string[] lines = new CallStatisticsViewModel(info).Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
             Assert.Equal("\t" + CallStats_Audio + "\t" + CallStats_Video + "\t" + CallStats_Total, lines[0]);

@@ -106,7 +106,7 @@ namespace DraveVan.Tests {
         public long Registered;
         public long Unregistered;
         public bool Available = true;
-        public MediaCallInfo Info = (MediaCallInfo)MediaCallInfo.CreateEmpty();
+        public IMediaCallInfo Info = MediaCallInfo.CreateEmpty();
 
         public bool GetAecState() => Aec;
 
